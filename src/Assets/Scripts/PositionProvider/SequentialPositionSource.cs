@@ -1,0 +1,23 @@
+using System.Linq;
+using UnityEngine;
+
+[CreateAssetMenu(fileName = "Sequential", menuName = "PositionProvider/Sequential")]
+public class SequentialPositionSource : ScriptableObject, IPositionProvider
+{
+    private Vector3[] _positions;
+    private int _index;
+
+    private Vector3 _currentposition;
+    
+    public void SetPositions(Transform[] points)
+    {
+        _positions = points.Select(pos => pos.position).ToArray();
+    }
+    
+    public Vector3 GetPosition()
+    {
+        _currentposition = _positions[_index];
+        _index = (_index + 1) % _positions.Length;
+        return _currentposition;
+    }
+}

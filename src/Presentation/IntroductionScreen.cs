@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class IntroductionScreen : MonoBehaviour
+{
+    
+    [SerializeField] private CanvasGroup introductionScreen;
+    [SerializeField] private ScreenFader1 screenFader;
+    
+    public void ShowHystoryPanel()
+    {
+        introductionScreen.alpha = 1;
+        introductionScreen.blocksRaycasts = true;
+        introductionScreen.interactable = true;
+    }
+}
