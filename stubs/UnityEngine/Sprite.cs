@@ -1,0 +1,6 @@
+// Stand-in for Unity's Sprite: no art.
+namespace UnityEngine;
+
+public class Sprite : Object
+{
+}

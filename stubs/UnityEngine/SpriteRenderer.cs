@@ -1,0 +1,6 @@
+// Stand-in for Unity's SpriteRenderer: draws nothing.
+namespace UnityEngine;
+
+public class SpriteRenderer : Component
+{
+}
