@@ -1,0 +1,5 @@
+public interface ISpawner
+{
+    void DoSpawn();
+    void StopSpawn();
+}

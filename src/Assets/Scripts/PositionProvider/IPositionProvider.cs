@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public interface IPositionProvider
+{
+    void SetPositions(Transform[] points);
+    Vector3 GetPosition();
+}
