@@ -11,15 +11,18 @@ Scenes.Register();
 SceneManager.LoadScene("Menu");
 Engine.Step(step);
 Console.WriteLine($"Scene {SceneManager.GetActiveScene().name}: clicking Start");
-GameObject.Find("Start").GetComponent<Button>().onClick.Invoke();
-Run(2.2f);
-Console.WriteLine($"Faded to black and back: black panel alpha {Alpha("Black")}, history panel alpha {Alpha("History")}; clicking Continue");
-GameObject.Find("Continue").GetComponent<Button>().onClick.Invoke();
+Find<Button>("Start").onClick.Invoke();
+for (var frame = 0; frame < 110; frame++)
+{
+    Engine.Step(step);
+}
+Console.WriteLine($"Faded to black and back: black panel alpha {Find<CanvasGroup>("Black").alpha}, history panel alpha {Find<CanvasGroup>("History").alpha}; clicking Continue");
+Find<Button>("Continue").onClick.Invoke();
 Engine.Step(step);
 Console.WriteLine($"Scene {SceneManager.GetActiveScene().name} loaded");
 
-var lifeBar = GameObject.Find("LifeBar").GetComponent<Image>();
-for (var frame = 1; frame <= 6000; frame++)
+var lifeBar = Find<Image>("LifeBar");
+for (var frame = 1; frame <= 6000 && Find<Image>("LifeBar") == lifeBar; frame++)
 {
     if (frame == 400)
     {
@@ -27,28 +30,15 @@ for (var frame = 1; frame <= 6000; frame++)
         Input.Press(KeyCode.Alpha1);
     }
     Engine.Step(step);
-    if (GameObject.Find("LifeBar").GetComponent<Image>() != lifeBar)
-    {
-        Console.WriteLine($"Life bar empty: scene {SceneManager.GetActiveScene().name} reloaded, life bar {GameObject.Find("LifeBar").GetComponent<Image>().fillAmount:0.00}");
-        break;
-    }
     if (frame % 50 == 0)
     {
-        var bubbles = GameObject.FindObjectsOfType<Bubble>().Select(b => b.transform.position.y.ToString("0.0"));
         var fly = GameObject.Find("Fly");
-        Console.WriteLine($"{frame * step,4:0}s  life bar {lifeBar.fillAmount:0.00}  shield {(GameObject.Find("Player").GetComponent<BubbleShield>().IsSkillActive ? "up  " : "down")}"
-            + $"  bubbles at y [{string.Join(" ", bubbles)}]"
+        Console.WriteLine($"{frame / 50,3}s  life bar {lifeBar.fillAmount:0.00}  shield {(Find<BubbleShield>("Player").IsSkillActive ? "up  " : "down")}"
+            + $"  bubbles at y [{string.Join(" ", GameObject.FindObjectsOfType<Bubble>().Select(b => b.transform.position.y.ToString("0.0")))}]"
             + (fly ? $"  fly at ({fly.transform.position.x:0.0}, {fly.transform.position.y:0.0})" : "")
-            + (GameObject.FindObjectsOfType<PoisonCloud>().Length > 0 ? "  poison cloud" : ""));
+            + (GameObject.FindObjectsOfType<PoisonCloud>().Any() ? "  poison cloud" : ""));
     }
 }
+Console.WriteLine($"Life bar empty: scene {SceneManager.GetActiveScene().name} reloaded, life bar {Find<Image>("LifeBar").fillAmount:0.00}");
 
-static void Run(float seconds)
-{
-    for (var time = 0f; time < seconds; time += step)
-    {
-        Engine.Step(step);
-    }
-}
-
-static float Alpha(string panel) => GameObject.Find(panel).GetComponent<CanvasGroup>().alpha;
+static T Find<T>(string name) => GameObject.Find(name).GetComponent<T>();

@@ -15,16 +15,11 @@ public static class Scenes
 
     private static void BuildMenu()
     {
-        var fader = new GameObject("Fader").AddComponent<ScreenFader1>()
-            .Set("blackPanel", Panel("Black"))
-            .Set("whitePanel", Panel("White"));
+        var fader = new GameObject("Fader").AddComponent<ScreenFader1>().Set("blackPanel", Panel("Black")).Set("whitePanel", Panel("White"));
         var sceneChange = new GameObject("SceneChange").AddComponent<SceneChange>();
         new GameObject("Continue").AddComponent<Button>().onClick.AddListener(() => sceneChange.ChangeScene("Game"));
-        var introduction = new GameObject("Introduction").AddComponent<IntroductionScreen>()
-            .Set("introductionScreen", Panel("History"))
-            .Set("screenFader", fader);
-        var principal = new GameObject("Principal").AddComponent<PrincipalScreen>()
-            .Set("startButton", new GameObject("Start").AddComponent<Button>());
+        var introduction = new GameObject("Introduction").AddComponent<IntroductionScreen>().Set("introductionScreen", Panel("History"));
+        var principal = new GameObject("Principal").AddComponent<PrincipalScreen>().Set("startButton", new GameObject("Start").AddComponent<Button>());
         new GameObject("UIManager").AddComponent<UIManager>()
             .Set("principalScreen", principal)
             .Set("introductionScreen", introduction)

@@ -1,12 +1,13 @@
 // Stand-in for Unity's SceneManager: the host registers a builder for each scene with Register.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace UnityEngine.SceneManagement;
 
 public static class SceneManager
 {
-    private static readonly Dictionary<string, Action> _builders = new Dictionary<string, Action>();
+    private static readonly Dictionary<string, Action> _builders = new();
     private static string _pending;
     private static Scene _active;
 
@@ -21,18 +22,12 @@ public static class SceneManager
     internal static void LoadPending()
     {
         if (_pending == null) return;
-        foreach (var obj in GameObject.All.ToArray())
-        {
-            Engine.DestroyNow(obj);
-        }
+        GameObject.All.ToList().ForEach(Engine.DestroyNow);
         _active = new Scene(_pending);
         _pending = null;
         Building = true;
         _builders[_active.name]();
         Building = false;
-        foreach (var obj in GameObject.All.ToArray())
-        {
-            obj.Wake();
-        }
+        GameObject.All.ToList().ForEach(g => g.Wake());
     }
 }

@@ -5,7 +5,7 @@ namespace UnityEngine;
 
 public class Animator : Component
 {
-    private readonly HashSet<int> _triggers = new HashSet<int>();
+    private readonly HashSet<int> _triggers = new();
 
     public static int StringToHash(string name) => name.GetHashCode();
 

@@ -8,7 +8,7 @@ namespace UnityEngine;
 
 public static class Engine
 {
-    private static readonly List<(GameObject obj, float time)> _destroys = new List<(GameObject, float)>();
+    private static readonly List<(GameObject obj, float time)> _destroys = new();
 
     public static void Step(float deltaTime)
     {
@@ -20,10 +20,7 @@ public static class Engine
         Physics2D.Simulate();
         Each(b => b.Send("Update"));
         Each(b => b.RunCoroutines());
-        foreach (var (obj, _) in _destroys.Where(d => d.time <= Time.time).ToArray())
-        {
-            DestroyNow(obj);
-        }
+        _destroys.Where(d => d.time <= Time.time).ToList().ForEach(d => DestroyNow(d.obj));
         _destroys.RemoveAll(d => d.time <= Time.time);
         SceneManager.LoadPending();
         Input.Clear();
@@ -34,10 +31,7 @@ public static class Engine
     internal static void DestroyNow(GameObject obj)
     {
         if (obj.Destroyed) return;
-        foreach (var behaviour in obj.Components.OfType<MonoBehaviour>().Where(b => b.IsAwake))
-        {
-            behaviour.Send("OnDestroy");
-        }
+        obj.Components.OfType<MonoBehaviour>().Where(b => b.IsAwake).ToList().ForEach(b => b.Send("OnDestroy"));
         obj.Destroyed = true;
         obj.Components.ForEach(c => c.Destroyed = true);
         GameObject.All.Remove(obj);

@@ -6,8 +6,8 @@ namespace UnityEngine;
 
 public class GameObject : Object
 {
-    internal static readonly List<GameObject> All = new List<GameObject>();
-    internal readonly List<Component> Components = new List<Component>();
+    internal static readonly List<GameObject> All = new();
+    internal readonly List<Component> Components = new();
 
     public GameObject(string name = "GameObject")
     {
@@ -46,10 +46,7 @@ public class GameObject : Object
     {
         var copy = new GameObject(name + "(Clone)") { activeSelf = false };
         copy.transform.position = position;
-        foreach (var component in Components.Where(c => c is not Transform))
-        {
-            copy.Attach(component.CopyTo(copy));
-        }
+        Components.Where(c => c is not Transform).ToList().ForEach(c => copy.Attach(c.CopyTo(copy)));
         copy.SetActive(true);
         return copy;
     }
@@ -57,10 +54,7 @@ public class GameObject : Object
     internal void Wake()
     {
         if (!Alive || SceneManagement.SceneManager.Building) return;
-        foreach (var behaviour in Components.OfType<MonoBehaviour>().ToArray())
-        {
-            behaviour.Wake();
-        }
+        Components.OfType<MonoBehaviour>().ToList().ForEach(b => b.Wake());
     }
 
     internal void Send(string message, object argument)

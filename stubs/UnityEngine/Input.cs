@@ -5,7 +5,7 @@ namespace UnityEngine;
 
 public static class Input
 {
-    private static readonly HashSet<KeyCode> _pressed = new HashSet<KeyCode>();
+    private static readonly HashSet<KeyCode> _pressed = new();
 
     public static void Press(KeyCode key) => _pressed.Add(key);
 

@@ -6,7 +6,7 @@ namespace UnityEngine;
 
 internal static class Physics2D
 {
-    private static HashSet<(CircleCollider2D, CircleCollider2D)> _touching = new HashSet<(CircleCollider2D, CircleCollider2D)>();
+    private static HashSet<(CircleCollider2D, CircleCollider2D)> _touching = new();
 
     internal static void Simulate()
     {
