@@ -9,7 +9,7 @@ public class CountDownTests
         var stops = 0;
         timer.OnStop += () => stops++;
         timer.Start();
-        for (var i = 0; i < 20; i++)
+        for (var i = 0; i < 30; i++)
         {
             timer.Tick(0.1f);
         }
@@ -29,5 +29,7 @@ public class CountDownTests
         timer.Tick(1f);
         Assert.Equal(0, stops);
         Assert.Equal(0.4f, timer.Progress, 0.001f);
+        timer.Start();
+        Assert.Equal(1f, timer.Progress);
     }
 }

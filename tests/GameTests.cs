@@ -40,7 +40,7 @@ public class GameTests
         LoadGame();
         var spawner = Play.Find<Transform>("SequentialPositionSource");
         spawner.position = new Vector3(-20f, 8f, 0f);
-        Play.Run(8f);
+        Play.Run(5f);
         Assert.Empty(Bubbles);
         spawner.position = new Vector3(-1.5f, 8f, 0f);
         Play.Run(4.1f);
