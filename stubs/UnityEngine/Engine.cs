@@ -20,8 +20,9 @@ public static class Engine
         Physics2D.Simulate();
         Each(b => b.Send("Update"));
         Each(b => b.RunCoroutines());
-        _destroys.Where(d => d.time <= Time.time).ToList().ForEach(d => DestroyNow(d.obj));
-        _destroys.RemoveAll(d => d.time <= Time.time);
+        var due = _destroys.FindAll(d => d.time <= Time.time);
+        _destroys.RemoveAll(due.Contains);
+        due.ForEach(d => DestroyNow(d.obj));
         SceneManager.LoadPending();
         Input.Clear();
     }
