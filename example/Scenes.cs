@@ -15,7 +15,7 @@ public static class Scenes
 
     private static void BuildMenu()
     {
-        var fader = new GameObject("Fader").AddComponent<ScreenFader1>().Set("blackPanel", Panel("Black")).Set("whitePanel", Panel("White"));
+        var fader = new GameObject("Fader").AddComponent<ScreenFader>().Set("blackPanel", Panel("Black")).Set("whitePanel", Panel("White"));
         var sceneChange = new GameObject("SceneChange").AddComponent<SceneChange>();
         new GameObject("Continue").AddComponent<Button>().onClick.AddListener(() => sceneChange.ChangeScene("Game"));
         var introduction = new GameObject("Introduction").AddComponent<IntroductionScreen>().Set("introductionScreen", Panel("History"));

@@ -21,7 +21,7 @@ public class MenuTests
         Assert.Equal((0f, false), (Panel("Black").alpha, Panel("Black").blocksRaycasts));
         Assert.Equal((1f, true), (Panel("History").alpha, Panel("History").interactable));
 
-        var fader = Play.Find<ScreenFader1>("Fader");
+        var fader = Play.Find<ScreenFader>("Fader");
         fader.StartCoroutine(fader.FadeInWhite());
         Play.Run(1.1f);
         Assert.Equal((1f, true), (Panel("White").alpha, Panel("White").blocksRaycasts));

@@ -4,7 +4,7 @@ public class IntroductionScreen : MonoBehaviour
 {
     
     [SerializeField] private CanvasGroup introductionScreen;
-    [SerializeField] private ScreenFader1 screenFader;
+    [SerializeField] private ScreenFader screenFader;
     
     public void ShowHystoryPanel()
     {

@@ -5,7 +5,7 @@ public class UIManager : MonoBehaviour
 {
     [SerializeField] private PrincipalScreen principalScreen;
     [SerializeField] private IntroductionScreen introductionScreen;
-    [SerializeField] private ScreenFader1 screenFader;
+    [SerializeField] private ScreenFader screenFader;
 
     private void Awake()
     {

@@ -1,7 +1,7 @@
 using System.Collections;
 using UnityEngine;
 
-public class ScreenFader1 : MonoBehaviour
+public class ScreenFader : MonoBehaviour
 {
     [SerializeField] private float fadeDuration = 1f;
 
