@@ -39,7 +39,7 @@ public class SequentialRandomPositionXSource : ScriptableObject, IPositionProvid
     {
         _range = _maxX - _lastX;
         
-        if (_range <= 1)
+        if (_range <= _xOffset)
         {
             _lastX = _minX;
         }
