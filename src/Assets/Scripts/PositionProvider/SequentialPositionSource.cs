@@ -7,7 +7,7 @@ public class SequentialPositionSource : ScriptableObject, IPositionProvider
     private Vector3[] _positions;
     private int _index;
 
-    private Vector3 _currentposition;
+    private Vector3 _currentPosition;
     
     public void SetPositions(Transform[] points)
     {
@@ -16,8 +16,8 @@ public class SequentialPositionSource : ScriptableObject, IPositionProvider
     
     public Vector3 GetPosition()
     {
-        _currentposition = _positions[_index];
+        _currentPosition = _positions[_index];
         _index = (_index + 1) % _positions.Length;
-        return _currentposition;
+        return _currentPosition;
     }
 }
